@@ -109,7 +109,7 @@ namespace Galvolia.SingleDateAndTimePickerLib.Widgets
 				if (id_ctor_Ljava_lang_String_Ljava_util_Date_ == IntPtr.Zero)
 					id_ctor_Ljava_lang_String_Ljava_util_Date_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;Ljava/util/Date;)V");
 				SetHandle (
-						JNIEnv.NewObject (class_ref, id_ctor_Ljava_lang_String_Ljava_util_Date_, __args),
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_Ljava_lang_String_Ljava_util_Date_, __args),
 						JniHandleOwnership.TransferLocalRef);
 				JNIEnv.FinishCreateInstance (Handle, "(Ljava/lang/String;Ljava/util/Date;)V", __args);
 			} finally {

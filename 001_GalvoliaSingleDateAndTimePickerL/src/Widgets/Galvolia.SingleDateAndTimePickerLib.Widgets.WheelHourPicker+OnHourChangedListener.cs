@@ -1,6 +1,7 @@
 using System;
 using Android.Runtime;
 using Android.Views;
+using Java.Interop;
 
 namespace Galvolia.SingleDateAndTimePickerLib.Widgets
 {

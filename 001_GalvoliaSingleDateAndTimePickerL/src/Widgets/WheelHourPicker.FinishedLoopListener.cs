@@ -64,5 +64,27 @@ namespace Galvolia.SingleDateAndTimePickerLib.Widgets
 			}
 		}
 
+		public event EventHandler<FinishedLoopEventArgs> FinishedLoop {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IFinishedLoopListener, IFinishedLoopListenerImplementor> (
+						ref weak_implementor_SetOnFinishedLoopListener,
+						__CreateIFinishedLoopListenerImplementor,
+						__v => SetOnFinishedLoopListener (__v),
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IFinishedLoopListener, IFinishedLoopListenerImplementor> (
+						ref weak_implementor_SetOnFinishedLoopListener,
+						IFinishedLoopListenerImplementor.__IsEmpty,
+						__v => SetOnFinishedLoopListener (null),
+						__h => __h.Handler -= value);
+			}
+		}
+
+		IFinishedLoopListenerImplementor __CreateIFinishedLoopListenerImplementor ()
+		{
+			return new IFinishedLoopListenerImplementor (this);
+		}
+
 	}
 }

@@ -70,5 +70,27 @@ namespace Galvolia.SingleDateAndTimePickerLib.Widgets
 			}
 		}
 
+		public event EventHandler<HourChangedEventArgs> HourChanged {
+			add {
+				global::Java.Interop.EventHelper.AddEventHandler<IOnHourChangedListener, IOnHourChangedListenerImplementor> (
+						ref weak_implementor_SetHourChangedListener,
+						__CreateIOnHourChangedListenerImplementor,
+						__v => SetHourChangedListener (__v),
+						__h => __h.Handler += value);
+			}
+			remove {
+				global::Java.Interop.EventHelper.RemoveEventHandler<IOnHourChangedListener, IOnHourChangedListenerImplementor> (
+						ref weak_implementor_SetHourChangedListener,
+						IOnHourChangedListenerImplementor.__IsEmpty,
+						__v => SetHourChangedListener (null),
+						__h => __h.Handler -= value);
+			}
+		}
+
+		IOnHourChangedListenerImplementor __CreateIOnHourChangedListenerImplementor ()
+		{
+			return new IOnHourChangedListenerImplementor (this);
+		}
+
 	}
 }

@@ -514,5 +514,8 @@ namespace Galvolia.SingleDateAndTimePickerLib.Widgets
 		/// method lookups above resolve through this object.
 		/// </summary>
 		static readonly JniPeerMembers _members = new XAPeerMembers ("com/github/galvolia/singledateandtimepicker/widget/WheelHourPicker", typeof (WheelHourPicker));
+
+		WeakReference weak_implementor_SetHourChangedListener;
+		WeakReference weak_implementor_SetOnFinishedLoopListener;
 	}
 }

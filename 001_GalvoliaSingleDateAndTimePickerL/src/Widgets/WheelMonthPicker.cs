@@ -150,7 +150,7 @@ namespace Galvolia.SingleDateAndTimePickerLib.Widgets
             return __this.CurrentMonth;
         }
 
-        public virtual int CurrentMonth {
+        public virtual unsafe int CurrentMonth {
             [Register ("getCurrentMonth", "()I", "GetGetCurrentMonthHandler")]
             get {
                 const string __id = "getCurrentMonth.()I";
@@ -285,7 +285,7 @@ namespace Galvolia.SingleDateAndTimePickerLib.Widgets
         }
 
         [Register ("init", "()V", "GetInitHandler")]
-        protected override void Init ()
+        protected override unsafe void Init ()
         {
             const string __id = "init.()V";
             try {

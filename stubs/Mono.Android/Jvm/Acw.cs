@@ -69,6 +69,13 @@ namespace Jvm
 		/// <summary>The managed type to wrap a Java object in, for a caller that wants <paramref name="wanted"/>.</summary>
 		public static Type WrapperFor (object javaObject, Type wanted)
 		{
+			// An object of a managed type's run-time class whose peer is gone gets a new one of that type.
+			var own = Vm.ManagedTypeOfAcw (javaObject.GetType ());
+			if (own != null) {
+				if (own.GetConstructor (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new [] { typeof (IntPtr), typeof (JniHandleOwnership) }, null) == null)
+					throw new NotSupportedException ("Unable to activate instance of type " + own + " from native handle");
+				return own;
+			}
 			Type mapped = null;
 			for (var t = javaObject.GetType (); t != null && mapped == null; t = t.BaseType)
 				mapped = Vm.IsAcw (t) ? null : Bound (Vm.JavaName (t));
@@ -108,6 +115,12 @@ namespace Jvm
 		static readonly List<Callback> callbacks = new List<Callback> ();
 		static ModuleBuilder module;
 
+		internal static Type ManagedTypeOfAcw (Type t)
+		{
+			lock (gate)
+				return acwByManaged.FirstOrDefault (p => p.Value == t).Key;
+		}
+
 		internal static bool IsAcw (Type t)
 		{
 			lock (gate)
@@ -121,7 +134,7 @@ namespace Jvm
 				if (acwByManaged.TryGetValue (managed, out var known))
 					return known;
 				var r = managed.GetCustomAttribute<RegisterAttribute> (false);
-				string javaName = r?.Name ?? "crc64" + ((uint) managed.Namespace?.GetHashCode ()).ToString ("x8") + "/" + managed.Name;
+				string javaName = r?.Name ?? "crc64" + ((uint) (managed.Namespace ?? "").GetHashCode ()).ToString ("x8") + "/" + managed.Name;
 
 				var baseManaged = managed.BaseType;
 				while (baseManaged.GetCustomAttribute<RegisterAttribute> (false)?.DoNotGenerateAcw != true && baseManaged != typeof (Java.Lang.Object))

@@ -248,7 +248,7 @@ namespace Jvm
 			FieldInfo found = null;
 			for (var t = type; t != null && found == null; t = t.BaseType)
 				found = t.GetFields (Declared | (isStatic ? BindingFlags.Static : BindingFlags.Instance))
-					.FirstOrDefault (f => f.Name == name && !f.IsPrivate && Descriptor (f) == sig);
+					.FirstOrDefault (f => (f.GetCustomAttribute<SignatureAttribute> ()?.Name ?? f.Name) == name && !f.IsPrivate && Descriptor (f) == sig);
 			if (found == null)
 				throw new java.lang.NoSuchFieldError ("no \"" + sig + "\" field \"" + name + "\" in class \"L" + JavaName (type) + ";\"");
 			return AddMember (key, found, Type.EmptyTypes, found.FieldType);

@@ -182,5 +182,7 @@ namespace Jvm
 	{
 		public SignatureAttribute (string descriptor) { Descriptor = descriptor; }
 		public string Descriptor { get; }
+		/// <summary>The Java name, where C# cannot use it (a field named like a nested class).</summary>
+		public string Name { get; set; }
 	}
 }

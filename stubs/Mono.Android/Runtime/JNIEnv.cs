@@ -77,6 +77,9 @@ namespace Android.Runtime
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr methodId, JValue* args) => (bool) Call (jobject, methodId, args, true);
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr methodId) => CallBooleanMethod (jobject, methodId, null);
 
+		public static float CallFloatMethod (IntPtr jobject, IntPtr methodId, JValue* args) => (float) Call (jobject, methodId, args, true);
+		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr methodId, JValue* args) => (float) Call (jobject, methodId, args, false);
+
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr methodId, JValue* args) => Call (jobject, methodId, args, false);
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr methodId) => Call (jobject, methodId, null, false);
 		public static IntPtr CallNonvirtualObjectMethod (IntPtr jobject, IntPtr jclass, IntPtr methodId, JValue* args) => Vm.NewRef (Call (jobject, methodId, args, false));

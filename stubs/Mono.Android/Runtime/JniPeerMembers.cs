@@ -97,6 +97,10 @@ namespace Java.Interop
 			new JniObjectReference (JNIEnv.CallObjectMethod (H (self), Id (encodedMember), (JValue*) parameters));
 		public int InvokeAbstractInt32Method (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
 			JNIEnv.CallIntMethod (H (self), Id (encodedMember), (JValue*) parameters);
+		public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
+			JNIEnv.CallFloatMethod (H (self), Id (encodedMember), (JValue*) parameters);
+		public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
+			UsesVirtualDispatch (self) ? JNIEnv.CallFloatMethod (H (self), Id (encodedMember), (JValue*) parameters) : JNIEnv.CallNonvirtualFloatMethod (H (self), members.Class, Id (encodedMember), (JValue*) parameters);
 		public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
 			JNIEnv.CallBooleanMethod (H (self), Id (encodedMember), (JValue*) parameters);
 	}
