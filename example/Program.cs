@@ -40,7 +40,16 @@ static class Program
 		Console.WriteLine ($"  CurrentYear = {years.CurrentYear}");
 
 		Console.WriteLine ("Folding cell:");
-		// FOLDING
+		var cell = new FoldingCell (activity);
+		var content = new View (activity) { LayoutParameters = new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, 240) };
+		var title = new View (activity) { LayoutParameters = new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, 80) };
+		cell.AddView (content);
+		cell.AddView (title);
+		cell.Initialize (1000, unchecked ((int) 0xFF303030), 0);
+		Console.WriteLine ($"  before: height = {cell.Height}, IsUnfolded = {cell.IsUnfolded}");
+		cell.Unfold (false);
+		Host.AdvanceTime (1000);
+		Console.WriteLine ($"  after unfolding for 1 s: height = {cell.Height}, IsUnfolded = {cell.IsUnfolded}");
 
 		Console.WriteLine ("What's new:");
 		void Present (AndroidX.AppCompat.App.AppCompatActivity app, string when)
