@@ -40,7 +40,6 @@ namespace java.lang
 	public class Throwable : System.Exception
 	{
 		public Throwable (string message) : base (message) {}
-		public virtual string getMessage () => Message;
 	}
 	public class Error : Throwable { public Error (string message) : base (message) {} }
 	public class NoClassDefFoundError : Error { public NoClassDefFoundError (string message) : base (message) {} }
@@ -52,7 +51,6 @@ namespace java.lang
 	public class IllegalArgumentException : RuntimeException { public IllegalArgumentException (string message) : base (message) {} }
 	public class IllegalStateException : RuntimeException { public IllegalStateException (string message) : base (message) {} }
 	public class NullPointerException : RuntimeException { public NullPointerException (string message) : base (message) {} }
-	public class ClassCastException : RuntimeException { public ClassCastException (string message) : base (message) {} }
 	public class IndexOutOfBoundsException : RuntimeException { public IndexOutOfBoundsException (string message) : base (message) {} }
 }
 

@@ -25,7 +25,6 @@ namespace Jvm
 	{
 		public MemberInfo Member;
 		public Type[] Params;
-		public Type Return;
 		public Func<object, object[], object> Nonvirtual;
 	}
 
@@ -226,7 +225,7 @@ namespace Jvm
 				for (var t = type; t != null; t = t.BaseType)
 					types.Add (t);
 				types.AddRange (type.GetInterfaces ());
-				if (type.IsInterface || type.IsAbstract)
+				if (type.IsInterface)
 					types.Add (typeof (java.lang.Object));
 				foreach (var t in types) {
 					found = t.GetMethods (flags).FirstOrDefault (m => m.Name == name && !m.IsPrivate && Descriptor (m) == sig);
@@ -236,7 +235,7 @@ namespace Jvm
 			}
 			if (found == null)
 				throw new java.lang.NoSuchMethodError ("no " + (isStatic ? "static" : "non-static") + " method \"L" + JavaName (type) + ";." + name + sig + "\"");
-			return AddMember (key, found, found.GetParameters ().Select (p => p.ParameterType).ToArray (), found is MethodInfo mi ? mi.ReturnType : typeof (void));
+			return AddMember (key, found, found.GetParameters ().Select (p => p.ParameterType).ToArray ());
 		}
 
 		public static IntPtr GetFieldID (Type type, string name, string sig, bool isStatic)
@@ -251,15 +250,15 @@ namespace Jvm
 					.FirstOrDefault (f => (f.GetCustomAttribute<SignatureAttribute> ()?.Name ?? f.Name) == name && !f.IsPrivate && Descriptor (f) == sig);
 			if (found == null)
 				throw new java.lang.NoSuchFieldError ("no \"" + sig + "\" field \"" + name + "\" in class \"L" + JavaName (type) + ";\"");
-			return AddMember (key, found, Type.EmptyTypes, found.FieldType);
+			return AddMember (key, found, Type.EmptyTypes);
 		}
 
-		static IntPtr AddMember ((Type, string, string, bool) key, MemberInfo member, Type[] parameters, Type ret)
+		static IntPtr AddMember ((Type, string, string, bool) key, MemberInfo member, Type[] parameters)
 		{
 			lock (gate) {
 				if (!memberIds.TryGetValue (key, out var id)) {
 					id = members.Count;
-					members.Add (new JMember { Member = member, Params = parameters, Return = ret });
+					members.Add (new JMember { Member = member, Params = parameters });
 					memberIds [key] = id;
 				}
 				return (IntPtr) (MemberIdBase + id);
@@ -338,8 +337,6 @@ namespace Jvm
 			f.SetValue (self, Convert (value, f.FieldType));
 		}
 
-		internal static Type FieldType (IntPtr fieldId) => Member (fieldId).Return;
-		internal static Type ReturnType (IntPtr methodId) => Member (methodId).Return;
 
 		/// <summary>Turns a primitive into the C# primitive a descriptor names.</summary>
 		internal static object Convert (object value, Type to)

@@ -60,14 +60,12 @@ namespace Android.Runtime
 	public class XAPeerMembers : Java.Interop.JniPeerMembers
 	{
 		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType) : base (jniPeerTypeName, managedPeerType) {}
-		public XAPeerMembers (string jniPeerTypeName, Type managedPeerType, bool isInterface) : base (jniPeerTypeName, managedPeerType) {}
 	}
 
 	public static class CharSequence
 	{
 		public static IntPtr ToLocalJniHandle (Java.Lang.ICharSequence value) =>
 			value == null ? IntPtr.Zero : JNIEnv.NewLocalRef (value.Handle);
-		public static IntPtr ToLocalJniHandle (string value) => JNIEnv.NewString (value);
 	}
 }
 
@@ -84,7 +82,6 @@ namespace Java.Interop
 	{
 		public JniObjectReference (IntPtr handle) { Handle = handle; }
 		public IntPtr Handle { get; }
-		public bool IsValid => Handle != IntPtr.Zero;
 	}
 
 	[StructLayout (LayoutKind.Explicit)]

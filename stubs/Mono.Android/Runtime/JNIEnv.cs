@@ -78,7 +78,6 @@ namespace Android.Runtime
 		public static bool CallBooleanMethod (IntPtr jobject, IntPtr methodId) => CallBooleanMethod (jobject, methodId, null);
 
 		public static float CallFloatMethod (IntPtr jobject, IntPtr methodId, JValue* args) => (float) Call (jobject, methodId, args, true);
-		public static float CallNonvirtualFloatMethod (IntPtr jobject, IntPtr jclass, IntPtr methodId, JValue* args) => (float) Call (jobject, methodId, args, false);
 
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr methodId, JValue* args) => Call (jobject, methodId, args, false);
 		public static void CallNonvirtualVoidMethod (IntPtr jobject, IntPtr jclass, IntPtr methodId) => Call (jobject, methodId, null, false);
@@ -91,18 +90,8 @@ namespace Android.Runtime
 
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr methodId, JValue* args) => Vm.NewRef (Call (IntPtr.Zero, methodId, args, true));
 		public static IntPtr CallStaticObjectMethod (IntPtr jclass, IntPtr methodId) => CallStaticObjectMethod (jclass, methodId, null);
-		public static int CallStaticIntMethod (IntPtr jclass, IntPtr methodId, JValue* args) => (int) Call (IntPtr.Zero, methodId, args, true);
-		public static void CallStaticVoidMethod (IntPtr jclass, IntPtr methodId, JValue* args) => Call (IntPtr.Zero, methodId, args, true);
 
 		// ---- creation (rule 4) ----
-		public static IntPtr NewObject (IntPtr jclass, IntPtr constructorId, JValue* args)
-		{
-			var h = StartCreateInstance (jclass, constructorId, args);
-			FinishCreateInstance (h, jclass, constructorId, args);
-			return h;
-		}
-		public static IntPtr NewObject (IntPtr jclass, IntPtr constructorId) => NewObject (jclass, constructorId, null);
-
 		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId, JValue* args) => Vm.Call (() => Vm.NewRef (Vm.Allocate (ClassType (jclass))));
 		public static IntPtr StartCreateInstance (IntPtr jclass, IntPtr constructorId) => StartCreateInstance (jclass, constructorId, null);
 		public static IntPtr StartCreateInstance (Type type, string jniCtorSignature, JValue* args) => Vm.Call (() => Vm.NewRef (Vm.Allocate (ManagedTypes.JavaClassFor (type))));
@@ -129,7 +118,6 @@ namespace Android.Runtime
 		public static bool GetBooleanField (IntPtr jobject, IntPtr fieldId) => (bool) Vm.GetField (Vm.Deref (jobject), fieldId);
 		public static IntPtr GetObjectField (IntPtr jobject, IntPtr fieldId) => Vm.NewRef (Vm.GetField (Vm.Deref (jobject), fieldId));
 		public static IntPtr GetStaticObjectField (IntPtr jclass, IntPtr fieldId) => Vm.NewRef (Vm.GetField (null, fieldId));
-		public static int GetStaticIntField (IntPtr jclass, IntPtr fieldId) => (int) Vm.GetField (null, fieldId);
 		public static void SetField (IntPtr jobject, IntPtr fieldId, IntPtr value) => Vm.SetField (Vm.Deref (jobject), fieldId, Vm.Deref (value));
 		public static void SetField (IntPtr jobject, IntPtr fieldId, int value) => Vm.SetField (Vm.Deref (jobject), fieldId, value);
 		public static void SetField (IntPtr jobject, IntPtr fieldId, bool value) => Vm.SetField (Vm.Deref (jobject), fieldId, value);

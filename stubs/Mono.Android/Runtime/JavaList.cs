@@ -30,12 +30,11 @@ namespace Android.Runtime
 			return Vm.NewRef (java);
 		}
 
-		/// <summary>The Java side of a C# value: a peer's Java object, a string, a boxed int as Integer.</summary>
+		/// <summary>The Java side of a C# value: a peer's Java object or a string.</summary>
 		internal static object ToJava (object value) => value switch {
 			null => null,
 			IJavaObject peer => Vm.Deref (peer.Handle),
 			string s => s,
-			int i => new java.lang.Integer (i),
 			_ => throw new ArgumentException ("No Java side for " + value.GetType ()),
 		};
 

@@ -99,10 +99,6 @@ namespace Java.Interop
 			JNIEnv.CallIntMethod (H (self), Id (encodedMember), (JValue*) parameters);
 		public float InvokeAbstractSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
 			JNIEnv.CallFloatMethod (H (self), Id (encodedMember), (JValue*) parameters);
-		public float InvokeVirtualSingleMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
-			UsesVirtualDispatch (self) ? JNIEnv.CallFloatMethod (H (self), Id (encodedMember), (JValue*) parameters) : JNIEnv.CallNonvirtualFloatMethod (H (self), members.Class, Id (encodedMember), (JValue*) parameters);
-		public bool InvokeAbstractBooleanMethod (string encodedMember, IJavaPeerable self, JniArgumentValue* parameters) =>
-			JNIEnv.CallBooleanMethod (H (self), Id (encodedMember), (JValue*) parameters);
 	}
 
 	public sealed unsafe class JniStaticMethods
@@ -118,10 +114,6 @@ namespace Java.Interop
 
 		public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) =>
 			new JniObjectReference (JNIEnv.CallStaticObjectMethod (members.Class, Id (encodedMember), (JValue*) parameters));
-		public int InvokeInt32Method (string encodedMember, JniArgumentValue* parameters) =>
-			JNIEnv.CallStaticIntMethod (members.Class, Id (encodedMember), (JValue*) parameters);
-		public void InvokeVoidMethod (string encodedMember, JniArgumentValue* parameters) =>
-			JNIEnv.CallStaticVoidMethod (members.Class, Id (encodedMember), (JValue*) parameters);
 	}
 
 	public sealed class JniInstanceFields
@@ -157,6 +149,5 @@ namespace Java.Interop
 		}
 
 		public JniObjectReference GetObjectValue (string encodedMember) => new JniObjectReference (JNIEnv.GetStaticObjectField (members.Class, Id (encodedMember)));
-		public int GetInt32Value (string encodedMember) => JNIEnv.GetStaticIntField (members.Class, Id (encodedMember));
 	}
 }
