@@ -135,10 +135,6 @@ namespace Android.Views.Animations
 	[Register ("android/view/animation/Animation", DoNotGenerateAcw=true)]
 	public abstract partial class Animation : Java.Lang.Object
 	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("android/view/animation/Animation", typeof (Animation));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Animation (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register ("android/view/animation/Animation$AnimationListener", "", "Android.Views.Animations.Animation/IAnimationListenerInvoker")]
@@ -155,8 +151,6 @@ namespace Android.Views.Animations
 		internal partial class IAnimationListenerInvoker : Java.Lang.Object, IAnimationListener
 		{
 			static readonly JniPeerMembers _members = new XAPeerMembers ("android/view/animation/Animation$AnimationListener", typeof (IAnimationListenerInvoker));
-			public override JniPeerMembers JniPeerMembers => _members;
-			protected override Type ThresholdType => _members.ManagedPeerType;
 			public IAnimationListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
 			static Delegate cb_onAnimationStart_Landroid_view_animation_Animation_;
@@ -200,8 +194,6 @@ namespace Android.Views.Animations
 	internal partial class IInterpolatorInvoker : Java.Lang.Object, IInterpolator
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("android/view/animation/Interpolator", typeof (IInterpolatorInvoker));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		public IInterpolatorInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
 		static Delegate cb_getInterpolation_F;

@@ -69,10 +69,6 @@ namespace Android.Content
 	[Register ("android/content/Context", DoNotGenerateAcw=true)]
 	public partial class Context : Java.Lang.Object
 	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("android/content/Context", typeof (Context));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }
@@ -85,9 +81,6 @@ namespace Android.Util
 	[Register ("android/util/AttributeSet", DoNotGenerateAcw=true)]
 	internal partial class IAttributeSetInvoker : Java.Lang.Object, IAttributeSet
 	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("android/util/AttributeSet", typeof (IAttributeSetInvoker));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		public IAttributeSetInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 }
@@ -98,9 +91,6 @@ namespace Android.Views
 	public partial class View : Java.Lang.Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("android/view/View", typeof (View));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "(Landroid/content/Context;)V", "")]
@@ -118,9 +108,6 @@ namespace Android.Views
 	public partial class ViewGroup : View
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("android/view/ViewGroup", typeof (ViewGroup));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		public unsafe int ChildCount => _members.InstanceMethods.InvokeVirtualInt32Method ("getChildCount.()I", this, null);

@@ -68,9 +68,6 @@ namespace Java.Util
 	public partial class Date : Java.Lang.Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/util/Date", typeof (Date));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Date (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "(J)V", "")]
@@ -91,9 +88,6 @@ namespace Java.Text
 	public partial class SimpleDateFormat : Java.Lang.Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/text/SimpleDateFormat", typeof (SimpleDateFormat));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected SimpleDateFormat (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "(Ljava/lang/String;)V", "")]

@@ -48,9 +48,6 @@ namespace AndroidX.RecyclerView.Widget
 	public partial class RecyclerView : Android.Views.ViewGroup
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("androidx/recyclerview/widget/RecyclerView", typeof (RecyclerView));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected RecyclerView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		[Register (".ctor", "(Landroid/content/Context;)V", "")]
@@ -69,10 +66,6 @@ namespace AndroidX.RecyclerView.Widget
 		[Register ("androidx/recyclerview/widget/RecyclerView$Adapter", DoNotGenerateAcw=true)]
 		public abstract partial class Adapter : Java.Lang.Object
 		{
-			static readonly JniPeerMembers _members = new XAPeerMembers ("androidx/recyclerview/widget/RecyclerView$Adapter", typeof (Adapter));
-			public override JniPeerMembers JniPeerMembers => _members;
-			protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-			protected override Type ThresholdType => _members.ManagedPeerType;
 			protected Adapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			public abstract int ItemCount { get; }
@@ -84,9 +77,6 @@ namespace AndroidX.RecyclerView.Widget
 		public abstract partial class ViewHolder : Java.Lang.Object
 		{
 			static readonly JniPeerMembers _members = new XAPeerMembers ("androidx/recyclerview/widget/RecyclerView$ViewHolder", typeof (ViewHolder));
-			public override JniPeerMembers JniPeerMembers => _members;
-			protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-			protected override Type ThresholdType => _members.ManagedPeerType;
 			protected ViewHolder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			[Register ("itemView")]

@@ -101,9 +101,6 @@ namespace Android.Views
 		public partial class LayoutParams : Java.Lang.Object
 		{
 			static readonly JniPeerMembers _members = new XAPeerMembers ("android/view/ViewGroup$LayoutParams", typeof (LayoutParams));
-			public override JniPeerMembers JniPeerMembers => _members;
-			protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-			protected override Type ThresholdType => _members.ManagedPeerType;
 			protected LayoutParams (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 			public const int MatchParent = -1, WrapContent = -2;
@@ -130,20 +127,12 @@ namespace Android.Widget
 	[Register ("android/widget/RelativeLayout", DoNotGenerateAcw=true)]
 	public partial class RelativeLayout : Android.Views.ViewGroup
 	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("android/widget/RelativeLayout", typeof (RelativeLayout));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected RelativeLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
 	[Register ("android/widget/LinearLayout", DoNotGenerateAcw=true)]
 	public partial class LinearLayout : Android.Views.ViewGroup
 	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("android/widget/LinearLayout", typeof (LinearLayout));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 
@@ -151,9 +140,6 @@ namespace Android.Widget
 	public partial class ImageView : Android.Views.View
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("android/widget/ImageView", typeof (ImageView));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected ImageView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }

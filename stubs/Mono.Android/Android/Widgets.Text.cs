@@ -67,9 +67,6 @@ namespace Android.Widget
 	public partial class TextView : Android.Views.View
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("android/widget/TextView", typeof (TextView));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		public unsafe string Text =>
@@ -81,10 +78,6 @@ namespace Android.Widget
 	[Register ("android/widget/Button", DoNotGenerateAcw=true)]
 	public partial class Button : TextView
 	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("android/widget/Button", typeof (Button));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Button (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 

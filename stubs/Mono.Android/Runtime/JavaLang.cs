@@ -116,9 +116,6 @@ namespace Java.Lang
 	public sealed partial class Integer : Object
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Integer", typeof (Integer));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		public Integer (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 
 		[Register (".ctor", "(I)V", "")]
@@ -137,10 +134,6 @@ namespace Java.Lang
 	[Register ("java/lang/Enum", DoNotGenerateAcw=true)]
 	public abstract partial class Enum : Object
 	{
-		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Enum", typeof (Enum));
-		public override JniPeerMembers JniPeerMembers => _members;
-		protected override IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
-		protected override Type ThresholdType => _members.ManagedPeerType;
 		protected Enum (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) {}
 	}
 }
