@@ -34,6 +34,11 @@ namespace java.lang
 		public string name () => enumName;
 		public int ordinal () => enumOrdinal;
 		public override string toString () => enumName;
+
+		/// <summary>The one of <paramref name="constants"/> named <paramref name="name"/>, as Enum.valueOf finds it.</summary>
+		protected static Enum valueOf (Enum[] constants, string name) =>
+			System.Array.Find (constants, c => c.enumName == name)
+			?? throw new IllegalArgumentException ("No enum constant " + constants [0].GetType ().FullName.Replace ('+', '.') + "." + name);
 	}
 
 	// Java exceptions: thrown by the Java side, they reach C# as Java.Lang.Throwable.

@@ -2,7 +2,6 @@
 // HeightAnimation and AnimationEndListener (their Java side, written from the bindings' names and
 // descriptors). A fold animation turns its view through 90 degrees about the horizontal axis, hinged at
 // its top or bottom edge as its mode says; a height animation moves a view's layout height.
-using System;
 using android.view;
 using android.view.animation;
 
@@ -21,9 +20,7 @@ namespace com.obtatec.foldingcell.animations
 
 			public static FoldAnimationMode[] values () => new [] { FOLD_DOWN, FOLD_UP, UNFOLD_DOWN, UNFOLD_UP };
 
-			public static FoldAnimationMode valueOf (string name) =>
-				Array.Find (values (), m => m.name () == name)
-				?? throw new global::java.lang.IllegalArgumentException ("No enum constant com.obtatec.foldingcell.animations.FoldAnimation.FoldAnimationMode." + name);
+			public static FoldAnimationMode valueOf (string name) => (FoldAnimationMode) valueOf (values (), name);
 		}
 
 		readonly FoldAnimationMode mode;

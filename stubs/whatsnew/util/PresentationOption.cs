@@ -13,12 +13,6 @@ namespace io.github.talnotro.whatsnew.util
 
 		public static PresentationOption[] values () => new [] { ALWAYS, DEBUG, IF_NEEDED, NEVER };
 
-		public static PresentationOption valueOf (string name)
-		{
-			foreach (var option in values ())
-				if (option.name () == name)
-					return option;
-			throw new global::java.lang.IllegalArgumentException ("No enum constant io.github.talnotro.whatsnew.util.PresentationOption." + name);
-		}
+		public static PresentationOption valueOf (string name) => (PresentationOption) valueOf (values (), name);
 	}
 }
