@@ -40,14 +40,12 @@ namespace Android.Runtime
 		[FieldOffset (0)] internal int i;
 		[FieldOffset (0)] internal long j;
 		[FieldOffset (0)] internal float f;
-		[FieldOffset (0)] internal double d;
 		[FieldOffset (0)] internal IntPtr l;
 
 		public JValue (bool value) { this = default; z = value; }
 		public JValue (int value) { this = default; i = value; }
 		public JValue (long value) { this = default; j = value; }
 		public JValue (float value) { this = default; f = value; }
-		public JValue (double value) { this = default; d = value; }
 		public JValue (IntPtr value) { this = default; l = value; }
 		public JValue (IJavaObject value) { this = default; l = value == null ? IntPtr.Zero : value.Handle; }
 	}
@@ -92,7 +90,6 @@ namespace Java.Interop
 		public JniArgumentValue (int value) { this.value = new JValue (value); }
 		public JniArgumentValue (long value) { this.value = new JValue (value); }
 		public JniArgumentValue (float value) { this.value = new JValue (value); }
-		public JniArgumentValue (double value) { this.value = new JValue (value); }
 		public JniArgumentValue (IntPtr value) { this.value = new JValue (value); }
 		public JniArgumentValue (JniObjectReference value) { this.value = new JValue (value.Handle); }
 		public JniArgumentValue (IJavaObject value) { this.value = new JValue (value); }

@@ -53,10 +53,6 @@ namespace Android.Runtime
 			if (t == typeof (int)) return v.i;
 			if (t == typeof (long)) return v.j;
 			if (t == typeof (float)) return v.f;
-			if (t == typeof (double)) return v.d;
-			if (t == typeof (short)) return (short) v.i;
-			if (t == typeof (sbyte)) return (sbyte) v.i;
-			if (t == typeof (char)) return (char) v.i;
 			return Vm.Deref (v.l);
 		}
 
