@@ -209,12 +209,11 @@ namespace Jvm
 
 		static readonly BindingFlags Declared = BindingFlags.DeclaredOnly | BindingFlags.Public | BindingFlags.NonPublic;
 
-		public static IntPtr GetMethodID (Type type, string name, string sig, bool isStatic)
+		public static IntPtr GetMethodID (Type type, string name, string sig, bool isStatic) =>
+			MemberId ((type, name, sig, isStatic), () => FindMethod (type, name, sig, isStatic));
+
+		static (MemberInfo, Type[]) FindMethod (Type type, string name, string sig, bool isStatic)
 		{
-			var key = (type, name, sig, isStatic);
-			lock (gate)
-				if (memberIds.TryGetValue (key, out var known))
-					return (IntPtr) (MemberIdBase + known);
 			MethodBase found = null;
 			if (name == "<init>") {
 				found = (IsAcw (type) ? type.BaseType : type).GetConstructors (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
@@ -235,26 +234,30 @@ namespace Jvm
 			}
 			if (found == null)
 				throw new java.lang.NoSuchMethodError ("no " + (isStatic ? "static" : "non-static") + " method \"L" + JavaName (type) + ";." + name + sig + "\"");
-			return AddMember (key, found, found.GetParameters ().Select (p => p.ParameterType).ToArray ());
+			return (found, found.GetParameters ().Select (p => p.ParameterType).ToArray ());
 		}
 
-		public static IntPtr GetFieldID (Type type, string name, string sig, bool isStatic)
+		public static IntPtr GetFieldID (Type type, string name, string sig, bool isStatic) =>
+			MemberId ((type, name, sig, isStatic), () => (FindField (type, name, sig, isStatic), Type.EmptyTypes));
+
+		static FieldInfo FindField (Type type, string name, string sig, bool isStatic)
 		{
-			var key = (type, name, sig, isStatic);
-			lock (gate)
-				if (memberIds.TryGetValue (key, out var known))
-					return (IntPtr) (MemberIdBase + known);
 			FieldInfo found = null;
 			for (var t = type; t != null && found == null; t = t.BaseType)
 				found = t.GetFields (Declared | (isStatic ? BindingFlags.Static : BindingFlags.Instance))
 					.FirstOrDefault (f => (f.GetCustomAttribute<SignatureAttribute> ()?.Name ?? f.Name) == name && !f.IsPrivate && Descriptor (f) == sig);
 			if (found == null)
 				throw new java.lang.NoSuchFieldError ("no \"" + sig + "\" field \"" + name + "\" in class \"L" + JavaName (type) + ";\"");
-			return AddMember (key, found, Type.EmptyTypes);
+			return found;
 		}
 
-		static IntPtr AddMember ((Type, string, string, bool) key, MemberInfo member, Type[] parameters)
+		// The id of a member, found once and kept under its name and descriptor.
+		static IntPtr MemberId ((Type, string, string, bool) key, Func<(MemberInfo member, Type[] parameters)> find)
 		{
+			lock (gate)
+				if (memberIds.TryGetValue (key, out var known))
+					return (IntPtr) (MemberIdBase + known);
+			var (member, parameters) = find ();
 			lock (gate) {
 				if (!memberIds.TryGetValue (key, out var id)) {
 					id = members.Count;

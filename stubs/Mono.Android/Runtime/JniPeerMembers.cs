@@ -36,10 +36,11 @@ namespace Java.Interop
 
 		internal IntPtr Class => JniPeerType.PeerReference.Handle;
 
-		internal static (string name, string sig) Split (string encodedMember)
+		/// <summary>The id of a "name.descriptor" member of this class.</summary>
+		internal IntPtr Id (string encodedMember, Func<IntPtr, string, string, IntPtr> lookup)
 		{
 			int dot = encodedMember.IndexOf ('.');
-			return (encodedMember.Substring (0, dot), encodedMember.Substring (dot + 1));
+			return lookup (Class, encodedMember.Substring (0, dot), encodedMember.Substring (dot + 1));
 		}
 	}
 
@@ -54,11 +55,7 @@ namespace Java.Interop
 		public void FinishCreateInstance (string constructorSignature, IJavaPeerable self, JniArgumentValue* parameters) =>
 			JNIEnv.FinishCreateInstance (((IJavaObject) self).Handle, constructorSignature, (JValue*) parameters);
 
-		IntPtr Id (string encodedMember)
-		{
-			var (name, sig) = JniPeerMembers.Split (encodedMember);
-			return JNIEnv.GetMethodID (members.Class, name, sig);
-		}
+		IntPtr Id (string encodedMember) => members.Id (encodedMember, JNIEnv.GetMethodID);
 
 		// A bound wrapper dispatches virtually; a managed subclass (it has a run-time Java class) runs
 		// this class's Java method, so a base call from an override does not loop back into it.
@@ -106,11 +103,7 @@ namespace Java.Interop
 		readonly JniPeerMembers members;
 		internal JniStaticMethods (JniPeerMembers members) { this.members = members; }
 
-		IntPtr Id (string encodedMember)
-		{
-			var (name, sig) = JniPeerMembers.Split (encodedMember);
-			return JNIEnv.GetStaticMethodID (members.Class, name, sig);
-		}
+		IntPtr Id (string encodedMember) => members.Id (encodedMember, JNIEnv.GetStaticMethodID);
 
 		public JniObjectReference InvokeObjectMethod (string encodedMember, JniArgumentValue* parameters) =>
 			new JniObjectReference (JNIEnv.CallStaticObjectMethod (members.Class, Id (encodedMember), (JValue*) parameters));
@@ -121,11 +114,7 @@ namespace Java.Interop
 		readonly JniPeerMembers members;
 		internal JniInstanceFields (JniPeerMembers members) { this.members = members; }
 
-		IntPtr Id (string encodedMember)
-		{
-			var (name, sig) = JniPeerMembers.Split (encodedMember);
-			return JNIEnv.GetFieldID (members.Class, name, sig);
-		}
+		IntPtr Id (string encodedMember) => members.Id (encodedMember, JNIEnv.GetFieldID);
 
 		static IntPtr H (IJavaPeerable self) => ((IJavaObject) self).Handle;
 
@@ -142,11 +131,7 @@ namespace Java.Interop
 		readonly JniPeerMembers members;
 		internal JniStaticFields (JniPeerMembers members) { this.members = members; }
 
-		IntPtr Id (string encodedMember)
-		{
-			var (name, sig) = JniPeerMembers.Split (encodedMember);
-			return JNIEnv.GetStaticFieldID (members.Class, name, sig);
-		}
+		IntPtr Id (string encodedMember) => members.Id (encodedMember, JNIEnv.GetStaticFieldID);
 
 		public JniObjectReference GetObjectValue (string encodedMember) => new JniObjectReference (JNIEnv.GetStaticObjectField (members.Class, Id (encodedMember)));
 	}
