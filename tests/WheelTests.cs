@@ -181,6 +181,9 @@ namespace Tests
 			Assert.Equal (new [] { 2005 }, byHelper);
 			Assert.Equal (new [] { "8 2008" }, byEvent);
 			Assert.Equal (2008, wheel.CurrentYear);
+			var inflated = new WheelYearPicker (context, Host.CreateAttributeSet ());
+			Host.ScrollTo (inflated, 1);
+			Assert.Equal (DateTime.Today.Year - SingleDateAndTimeConstants.MinYearDiff + 1, inflated.CurrentYear);
 		}
 
 		[Fact]
