@@ -25,7 +25,7 @@ namespace Galvolia.SingleDateAndTimePickerLib.Widgets
     public enum ItemScrollState
     {
         [IntDefinition (null, JniField = "com/github/galvolia/singledateandtimepicker/widget/WheelPicker.SCROLL_STATE_DRAGGING")]
-        Center = 1,
+        Dragging = 1,
 
         [IntDefinition (null, JniField = "com/github/galvolia/singledateandtimepicker/widget/WheelPicker.SCROLL_STATE_IDLE")]
         Idle = 0,
