@@ -550,7 +550,7 @@ namespace Galvolia.SingleDateAndTimePickerLib.Widgets
 #pragma warning disable 0169
 			private object sender;
 
-			public IOnYearSelectedListenerImplementor (object sender) : base ((global::System.IntPtr) global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/github/galvolia/singledateandtimepicker/widget/WheelYearPicker_OnYearSelectedListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
+			public IOnYearSelectedListenerImplementor (object sender) : base (global::Android.Runtime.JNIEnv.StartCreateInstance ("mono/com/github/galvolia/singledateandtimepicker/widget/WheelYearPicker_OnYearSelectedListenerImplementor", "()V"), JniHandleOwnership.TransferLocalRef)
 			{
 				global::Android.Runtime.JNIEnv.FinishCreateInstance (((global::Java.Lang.Object) this).Handle, "()V");
 				this.sender = sender;
