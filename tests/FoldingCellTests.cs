@@ -1,4 +1,4 @@
-// Tests of part 002's folding cell and its animations (issue 4) and its FoldAnimationMode values (issue 2),
+// Tests of part 002's folding cell and its animations and its FoldAnimationMode values,
 // through the part's own classes on the stand-in host; time passes with StandIn.Host.AdvanceTime.
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Tests of part 003's "what's new" dialog (issue 5) and its PresentationOption (issue 2), through the
+// Tests of part 003's "what's new" dialog and its PresentationOption, through the
 // part's own classes on the stand-in host; an app's install and launch is StandIn.Host.LaunchActivity.
 using System.Collections.Generic;
 using System.Linq;

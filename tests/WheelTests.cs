@@ -1,4 +1,4 @@
-// Tests of part 001's date and time wheels (issue 3) and its plain values (issue 2), through the part's
+// Tests of part 001's date and time wheels and its plain values, through the part's
 // own classes on the stand-in host; a user's scroll is StandIn.Host.ScrollTo.
 using System;
 using System.Collections;
